@@ -52,6 +52,7 @@ namespace VelraVex {
             _hardExit = false;
             SignedIn = false;
             TrialExpirationDate = null;
+            Microsoft.Win32.SystemEvents.SessionSwitch += SystemEvents_SessionSwitch;
         }
 
         #region Utility methods
@@ -98,6 +99,34 @@ namespace VelraVex {
         #endregion
 
         #region Event handlers
+
+        /// <summary>
+        /// Back in the Windows account, what the VelraVex account asked for before it switched
+        /// over is done here: log off, log off and uninstall, or the still running message.
+        /// </summary>
+        private void SystemEvents_SessionSwitch(object sender, Microsoft.Win32.SessionSwitchEventArgs e) {
+            if (Program.ClientMode || !SignedIn || (e.Reason != Microsoft.Win32.SessionSwitchReason.ConsoleConnect && e.Reason != Microsoft.Win32.SessionSwitchReason.SessionUnlock)) {
+                return;
+            }
+
+            //the VelraVex instance writes its flags to the shared settings file
+            Properties.Settings.Default.Reload();
+            if (Properties.Settings.Default.LogOffAfterSwitch) {
+                Properties.Settings.Default.LogOffAfterSwitch = false;
+                Properties.Settings.Default.Save();
+                LogOffAndExit(true);
+            } else if (Properties.Settings.Default.UninstallAfterSwitch) {
+                Properties.Settings.Default.UninstallAfterSwitch = false;
+                Properties.Settings.Default.Save();
+                LogOffAndUninstall();
+            } else if (Properties.Settings.Default.StillRunningMessage) {
+                ShowBalloonTip(5000, "VelraVex is still running", "Your VelraVex Environment is still running.  To switch back or log off press your hotkey or right click this tray icon.\n\nClick this popup to disable it in the future.", ToolTipIcon.Info, () => {
+                    //click action, disable future messages
+                    Properties.Settings.Default.StillRunningMessage = false;
+                    Properties.Settings.Default.Save();
+                });
+            }
+        }
 
         private void frmMain_Shown(object sender, EventArgs e) {
             //verify VelraVex has been configured, otherwise display message and close
@@ -298,7 +327,7 @@ namespace VelraVex {
                     string response = PipeClient.MakeRequest(Globals.VelraVexPipeName, 0);
                     if (response.Contains("\\")) {
                         WinUser = new User(response.Substring(0, response.IndexOf("\\")), response.Substring(response.IndexOf("\\") + 1), (!string.IsNullOrEmpty(Properties.Settings.Default.WindowsPassword) ? Encryption.Decrypt(Properties.Settings.Default.WindowsPassword, Properties.Settings.Default.Guid.ToString()) : ""));
-                        FigUser = new VelraVexUser(VelraVex.Utilities.Extensions.TrimToUsername(Properties.Settings.Default.Guid), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
+                        FigUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
                     } else {
                         throw new Exception(response);
                     }
@@ -350,7 +379,7 @@ namespace VelraVex {
 
                 //set the users
                 WinUser = new User(Environment.UserDomainName, Environment.UserName, (!string.IsNullOrEmpty(Properties.Settings.Default.WindowsPassword) ? Encryption.Decrypt(Properties.Settings.Default.WindowsPassword, Properties.Settings.Default.Guid.ToString()) : ""));
-                FigUser = new VelraVexUser(VelraVex.Utilities.Extensions.TrimToUsername(Properties.Settings.Default.Guid), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
+                FigUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
 
                 //if the encrypted container exists, decrypt it back into place
                 if (File.Exists(Globals.VhdEncryptedPath)) {
@@ -734,6 +763,20 @@ namespace VelraVex {
             } catch (Exception ex) {
                 Common.ShowErrorMessage(ex);
             }
+        }
+
+        /// <summary>Public method called when the user wants to log off and launch the uninstaller</summary>
+        public void LogOffAndUninstall() {
+            // The uninstaller is launched in the callback, after log-off, so VelraVex is no longer
+            // running when the uninstaller starts.
+            LogOffAndExit(true, () => {
+                FileInfo uninstallFile = new FileInfo(Globals.UninstallShortcut);
+                if (uninstallFile.Exists) {
+                    System.Diagnostics.Process.Start(uninstallFile.FullName);
+                } else {
+                    MessageBox.Show("Could not find uninstall shortcut.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            });
         }
 
         #region background worker

@@ -334,20 +334,7 @@ namespace VelraVex
                 if (MessageBox.Show("Are you sure you want to log off VelraVex and launch the uninstaller?", "Are you sure?",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
-                    // The uninstaller is launched in the callback, after log-off, so VelraVex is
-                    // no longer running when the uninstaller starts.
-                    Program.MainForm.LogOffAndExit(true, () =>
-                    {
-                        FileInfo uninstallFile = new FileInfo(Globals.UninstallShortcut);
-                        if (uninstallFile.Exists)
-                        {
-                            Process.Start(uninstallFile.FullName);
-                        }
-                        else
-                        {
-                            MessageBox.Show("Could not find uninstall shortcut.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                    });
+                    Program.MainForm.LogOffAndUninstall();
                 }
             }
             else

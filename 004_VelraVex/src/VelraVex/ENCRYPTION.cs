@@ -166,9 +166,9 @@ namespace VelraVex
                                 reportProgress(percent);
                         });
                 }
-                // Move the file 
-                File.Move(inPath, outPath);
             }
+            // Move the file 
+            File.Move(inPath, outPath);
         }
 
 

@@ -50,7 +50,7 @@ namespace VelraVex
         public static readonly string DiskLabel = "VelraVex";
         public static readonly string UserFriendlyFullName = "VelraVex";
         public static readonly string CredentialProviderGuid = "{EDCFE1F9-92DE-41F5-A6ED-1DA2D5586CD9}";
-        public static readonly string ApiUrl = "https://api.vendor.example/v1";
+        public static readonly string ApiUrl = Environment.GetEnvironmentVariable("VELRAVEX_API_URL") ?? "https://api.vendor.example/v1";
 
 
         #endregion
