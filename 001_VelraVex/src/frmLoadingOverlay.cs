@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace VelraVex {
     /// <summary>
     /// Covers the whole screen while sign-in runs. The caller drives pgbMain and closes the form.
-    /// The text and the bar are anchored to no side, so they stay centred once maximized.
+    /// The text and the bar are anchored to no side, so they stay centred once maximized. It is not
+    /// topmost, so an error shown while signing in is not hidden behind it.
     /// </summary>
     public class frmLoadingOverlay : Form {
         public System.Windows.Forms.ProgressBar pgbMain;
@@ -76,7 +77,6 @@ namespace VelraVex {
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VelraVex";
-            this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.ResumeLayout(false);
 

@@ -75,7 +75,7 @@ namespace VelraVex.Stubs
                 {
                     string method = context.Request.HttpMethod;
                     string route = method + " " + context.Request.Url.AbsolutePath.TrimEnd('/');
-                    object answer = null;
+                    object answer = "Not found";
 
                     if (route == "GET /v1/utilities/currentversion" || route == "HEAD /v1/utilities/currentversion")
                         answer = new { Code = 0, Response = version };
@@ -88,14 +88,13 @@ namespace VelraVex.Stubs
                     else if (route == "POST /v1/utilities/temppasswordauth")
                         answer = new { Code = 2, Response = "This stand-in sign-in service accepts no temporary password." };
 
-                    if (answer == null)
-                    {
+                    // An unknown route gets a plain text page, as a web server's own 404 page is.
+                    if (answer is string)
                         response.StatusCode = 404;
-                        continue;
-                    }
+                    else
+                        response.ContentType = "application/json; charset=utf-8";
 
-                    byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
-                    response.ContentType = "application/json; charset=utf-8";
+                    byte[] body = Encoding.UTF8.GetBytes(answer is string ? (string)answer : JsonConvert.SerializeObject(answer));
                     response.ContentLength64 = body.Length;
                     if (method != "HEAD")
                         response.OutputStream.Write(body, 0, body.Length);
