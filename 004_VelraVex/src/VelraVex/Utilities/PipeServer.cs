@@ -1,5 +1,7 @@
 using System;
 using System.IO.Pipes;
+using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Threading;
 
 namespace VelraVex.Utilities
@@ -28,11 +30,23 @@ namespace VelraVex.Utilities
 
         private void listen()
         {
-            try
+            while (true)
             {
-                while (true)
+                NamedPipeServerStream clientPipe;
+                try
                 {
-                    using (var clientPipe = new NamedPipeServerStream(_pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Message))
+                    clientPipe = new NamedPipeServerStream(_pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Message, PipeOptions.None, 0, 0, pipeSecurity());
+                }
+                catch (Exception ex)
+                {
+                    WindowsService.WriteToLog("Pipe " + _pipeName + " stopped: " + ex.Message);
+                    return;
+                }
+
+                // A failed exchange (a client that goes away before reading its answer) is logged and the next client is awaited.
+                using (clientPipe)
+                {
+                    try
                     {
                         clientPipe.WaitForConnection();
 
@@ -59,12 +73,24 @@ namespace VelraVex.Utilities
                         clientPipe.Write(bResponse, 0, bResponse.Length);
                         clientPipe.WaitForPipeDrain();
                     }
+                    catch (Exception ex)
+                    {
+                        WindowsService.WriteToLog("Pipe " + _pipeName + " request failed: " + ex.Message);
+                    }
                 }
             }
-            catch (Exception ex)
-            {
-                WindowsService.WriteToLog("Pipe " + _pipeName + " stopped: " + ex.Message);
-            }
+        }
+
+        /// <summary>
+        /// The client instance runs in the VelraVex account, so authenticated users may read and write;
+        /// the account running the program has full control.
+        /// </summary>
+        private static PipeSecurity pipeSecurity()
+        {
+            var security = new PipeSecurity();
+            security.AddAccessRule(new PipeAccessRule(new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, null), PipeAccessRights.ReadWrite, AccessControlType.Allow));
+            security.AddAccessRule(new PipeAccessRule(WindowsIdentity.GetCurrent().User, PipeAccessRights.FullControl, AccessControlType.Allow));
+            return security;
         }
     }
 }
