@@ -66,9 +66,9 @@ namespace VelraVex {
             bool av = false;
             string vn = Common.GetCurrentVersionOfVelraVex();
             if (!string.IsNullOrEmpty(vn)) {
-                // Versions are compared as decimal numbers. An empty or null result from the
-                // version lookup shows no update notice.
-                if (Convert.ToDouble(Globals.VersionNumber) < Convert.ToDouble(vn)) {
+                // Versions are compared part by part, so 2.10 is newer than 2.6. An empty or null
+                // result from the version lookup shows no update notice.
+                if (new Version(Globals.VersionNumber) < new Version(vn)) {
                     av = true;
                 }
             }
@@ -134,8 +134,8 @@ namespace VelraVex {
                 if (MessageBox.Show("VelraVex has not been configured yet.  Would you like to run the VelraVex Setup to do so?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
                     try {
                         System.Diagnostics.Process.Start(Globals.SetupPath);
-                    } catch {
-                        //do nothing
+                    } catch (Exception ex) {
+                        Common.ShowErrorMessage("The VelraVex Setup could not be started: " + ex.Message);
                     }
                 }
                 Application.Exit();

@@ -297,10 +297,9 @@ namespace VelraVex
                 string newestVersion = Common.GetCurrentVersionOfVelraVex();
                 if (!string.IsNullOrEmpty(newestVersion))
                 {
-                    // Versions are compared as doubles, so "1.10" ranks below "1.9". Both
-                    // conversions use the current culture and throw on text that does not parse as
-                    // a number.
-                    if (Convert.ToDouble(Globals.VersionNumber) < Convert.ToDouble(newestVersion))
+                    // Versions are compared part by part, so "1.10" ranks above "1.9", whatever
+                    // the current culture.
+                    if (new Version(Globals.VersionNumber) < new Version(newestVersion))
                     {
                         // The loading overlay is closed before any message box so it does not
                         // cover the dialog. Every branch below does the same.

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using VelraVex.Stubs;
 using Xunit;
 
@@ -10,7 +11,8 @@ namespace VelraVex.Tests
     /// </summary>
     public class ApiServerFixture : IDisposable
     {
-        public const string Version = "2.7";
+        // Newer than Globals.VersionNumber 2.6, with a minor part of two digits.
+        public const string Version = "2.10";
         private readonly ApiServer server = new ApiServer(new Uri(Globals.ApiUrl).Port, Version);
 
         public ApiServerFixture()
@@ -30,6 +32,19 @@ namespace VelraVex.Tests
         public void CurrentVersionComesFromTheService()
         {
             Assert.Equal(ApiServerFixture.Version, Common.GetCurrentVersionOfVelraVex());
+        }
+
+        [Fact]
+        public void NewerVersionFromTheServiceShowsTheUpdateNotice()
+        {
+            using (var form = new frmMain())
+            {
+                typeof(frmMain).GetMethod("minuteInMessageTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+
+                // The notice's click action opens the download page; with no update there is none.
+                Assert.NotNull(typeof(frmMain).GetField("_balloonTipAction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+            }
         }
 
         [Fact]

@@ -30,6 +30,15 @@ namespace VelraVex.Tests
 
                 box.Text = "";
                 Assert.Equal("password", inner.Text);
+
+                // Delete at the caret, which stays before the hint, cuts the hint's first letter.
+                inner.Text = "assword";
+                Assert.Equal("password", inner.Text);
+                Assert.Equal("", box.Text);
+
+                var timer = (Timer)typeof(flTextBox).GetField("_timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                form.Dispose();
+                Assert.False(timer.Enabled);
             }
         }
 

@@ -95,9 +95,9 @@ namespace VelraVex.Controls
             cmdRecord.GotFocus += new EventHandler(cmdRecord_GotFocus);
             cmdRecord.LostFocus += new EventHandler(cmdRecord_LostFocus);
 
-            _recordingTimer = new Timer();
+            _recordingTimer = new Timer(components);
             // Always running, but ticks do nothing unless Recording. This gives a one-second blink
-            // while recording.
+            // while recording. Held in components, so disposing the control stops and releases it.
             _recordingTimer.Interval = 1000;
             _recordingTimer.Tick += new EventHandler(recordingTimer_Tick);
             _recordingTimer.Enabled = true;
@@ -152,8 +152,11 @@ namespace VelraVex.Controls
                     }
                     else
                     {
-                        // Any other key ends recording with no hotkey and plays the error sound.
+                        // Any other key ends recording with no hotkey and plays the error sound. It is
+                        // kept from the focused record button, which would take Space as a click and
+                        // start recording again.
                         keyname = "Invalid Key";
+                        e.Handled = true;
                         StopRecording();
                         txtHotkey.Font = new Font(txtHotkey.Font, FontStyle.Bold);
                         Hotkey = null;

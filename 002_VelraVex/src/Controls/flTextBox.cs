@@ -66,7 +66,8 @@ namespace VelraVex.Controls
                 // Kept separately because watermarkOn clears txtMain.PasswordChar so the hint
                 // stays readable, and watermarkOff restores it from here.
                 _passwordChar = value;
-                txtMain.PasswordChar = value;
+                if (!_watermarkOn)
+                    txtMain.PasswordChar = value;
             }
         }
 
@@ -194,6 +195,11 @@ namespace VelraVex.Controls
                             _errorLabel.Location = errorContainer.PointToClient(this.PointToScreen(new Point(this.Width, 0)));
                         }
                     }
+                    else if (_errorLabel != null)
+                    {
+                        _errorLabel.Dispose();
+                        _errorLabel = null;
+                    }
                 }
                 else
                 {
@@ -226,7 +232,9 @@ namespace VelraVex.Controls
         {
             InitializeComponent();
 
-            _timer = new Timer();
+            // Held in components, so disposing the control stops and releases it.
+            components = new Container();
+            _timer = new Timer(components);
             // Drives timer_Tick, which pins the caret while the watermark shows.
             _timer.Interval = 1;
             _timer.Tick += new EventHandler(timer_Tick);
@@ -293,13 +301,25 @@ namespace VelraVex.Controls
             {
                 if(_watermarkOn)
                 {
-                    // The caret is held at 0 while the hint shows, so a typed character lands in
-                    // front of it, e.g. "a" followed by the hint. Removing the hint leaves just
-                    // "a". The caret then moves to the end of the new text.
-                    _text = string.IsNullOrEmpty(this.Watermark) ? txtMain.Text : txtMain.Text.Replace(this.Watermark, "");
-                    watermarkOff();
-                    txtMain.Select(txtMain.Text.Length, 0);
-                    
+                    // Text assigned through the Text property is taken as it is. Otherwise the caret
+                    // is held at 0 while the hint shows, so a typed character lands in front of it,
+                    // e.g. "a" followed by the hint. Removing the hint leaves just "a". An edit that
+                    // leaves no whole hint at the end, such as Delete at the caret, only cut into
+                    // the hint and leaves no text.
+                    if (txtMain.Text != _text)
+                        _text = string.IsNullOrEmpty(this.Watermark) ? txtMain.Text : (txtMain.Text.EndsWith(this.Watermark) ? txtMain.Text.Substring(0, txtMain.Text.Length - this.Watermark.Length) : "");
+
+                    // With no text the whole hint comes back. Otherwise the caret then moves to the
+                    // end of the new text.
+                    if (string.IsNullOrEmpty(_text))
+                    {
+                        watermarkOn();
+                    }
+                    else
+                    {
+                        watermarkOff();
+                        txtMain.Select(txtMain.Text.Length, 0);
+                    }
                 }
                 else
                 {

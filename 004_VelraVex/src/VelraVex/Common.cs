@@ -53,11 +53,16 @@ namespace VelraVex
         /// </summary>
         public static DirectoryEntry GetLocalUser(string userName)
         {
-            var machineEntry = new DirectoryEntry("WinNT://" + Environment.MachineName + ",Computer");
-            foreach (DirectoryEntry entry in machineEntry.Children)
+            // The machine entry and every entry that does not match are released here; the
+            // caller owns the one returned.
+            using (var machineEntry = new DirectoryEntry("WinNT://" + Environment.MachineName + ",Computer"))
             {
-                if (entry.Name.ToLower() == userName.ToLower())
-                    return entry;
+                foreach (DirectoryEntry entry in machineEntry.Children)
+                {
+                    if (entry.Name.ToLower() == userName.ToLower())
+                        return entry;
+                    entry.Dispose();
+                }
             }
 
             return null;
@@ -65,14 +70,14 @@ namespace VelraVex
 
         /// <summary>
         /// Only local accounts are looked up. For other domains the user name is returned with only
-        /// its first letter capitalized, e.g. "jSMITH" becomes "Jsmith".
+        /// its first letter capitalized, e.g. "jSMITH" becomes "Jsmith"; so is a local name that has
+        /// no account.
         /// </summary>
         public static string GetUsersFullName(string machineOrDomainName, string userName)
         {
-            if (machineOrDomainName.ToLower() == Environment.MachineName.ToLower())
+            DirectoryEntry userEntry;
+            if (machineOrDomainName.ToLower() == Environment.MachineName.ToLower() && (userEntry = Common.GetLocalUser(userName)) != null)
             {
-                DirectoryEntry userEntry = Common.GetLocalUser(userName);
-
                 string fullName = userEntry.Properties["FullName"][0].ToString();
 
                 // An empty FullName falls back to the account name.
@@ -105,7 +110,7 @@ namespace VelraVex
                         sessions = server.GetSessions();
                         break;
                     }
-                    catch //can call this during login, if console is locked, can give an exception, so wait a second and try again
+                    catch when (i < 59) //can call this during login, if console is locked, can give an exception, so wait a second and try again; the last failure is thrown
                     {
                         System.Threading.Thread.Sleep(1 * 1000);
                     }
@@ -191,7 +196,7 @@ namespace VelraVex
         }
 
         /// <summary>
-        /// DisableAutoplay 1 turns AutoPlay off; a missing value means on.
+        /// DisableAutoplay 1 turns AutoPlay off; a missing value or key means on.
         /// </summary>
         public static bool AutoPlayEnabled()
         {
@@ -199,8 +204,8 @@ namespace VelraVex
 
             using (RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\AutoplayHandlers", false))
             {
-                val = regKey.GetValue("DisableAutoplay");
-                regKey.Dispose();
+                if (regKey != null)
+                    val = regKey.GetValue("DisableAutoplay");
             }
 
             if (val != null)
@@ -211,7 +216,8 @@ namespace VelraVex
 
         public static void ToggleAutoPlay(bool enable)
         {
-            using (RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\AutoplayHandlers", true))
+            // CreateSubKey opens the key for writing, or creates it in a profile that has none yet.
+            using (RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\AutoplayHandlers"))
             {
                 // Enabling removes the value rather than writing 0, which AutoPlayEnabled reads as
                 // on. A value that is already missing is not an error.
@@ -360,14 +366,20 @@ namespace VelraVex
 
                 int dwOutBytes;
                 // The output buffer is sized to STORAGE_DEVICE_NUMBER; only DeviceNumber is
-                // returned.
-                if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, (int)IntPtr.Zero))
+                // returned. The buffer is freed on failure too.
+                try
                 {
-                    sdn = (STORAGE_DEVICE_NUMBER)Marshal.PtrToStructure(deviceNumberPtr, typeof(STORAGE_DEVICE_NUMBER));
+                    if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, (int)IntPtr.Zero))
+                    {
+                        sdn = (STORAGE_DEVICE_NUMBER)Marshal.PtrToStructure(deviceNumberPtr, typeof(STORAGE_DEVICE_NUMBER));
+                    }
+                    else
+                        throw new Exception("Error getting drive number: System Error " + Marshal.GetLastWin32Error().ToString());
                 }
-                else
-                    throw new Exception("Error getting drive number: System Error " + Marshal.GetLastWin32Error().ToString());
-                Marshal.FreeHGlobal(deviceNumberPtr);
+                finally
+                {
+                    Marshal.FreeHGlobal(deviceNumberPtr);
+                }
 
                 return sdn.DeviceNumber;
             }
@@ -393,7 +405,10 @@ namespace VelraVex
         /// </summary>
         public static bool ExitBecauseOfDpi()
         {
-            float dpix = new Control().CreateGraphics().DpiX;//good for single screen systems
+            float dpix;
+            using (var control = new Control())
+            using (var graphics = control.CreateGraphics())
+                dpix = graphics.DpiX;//good for single screen systems
             // Any DPI other than 96 triggers the warning.
             if (dpix != 96 /*100%*/)
             {
