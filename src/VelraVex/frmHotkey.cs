@@ -22,8 +22,8 @@ namespace VelraVex {
             InitializeComponent();
             // Enter runs the switch action through the button inside the custom control.
             AcceptButton = cmdSwitch.Button;
-            // In ClientMode the Windows user's name is shown, otherwise FigUser's.
-            cmdSwitch.Text = "switch to " + (Program.ClientMode ? Program.MainForm.WinUser.FullName : Program.MainForm.FigUser.FullName).ToLower();
+            // In ClientMode the Windows user's name is shown, otherwise the VelraVex user's.
+            cmdSwitch.Text = "switch to " + (Program.ClientMode ? Program.MainForm.WinUser.FullName : Program.MainForm.VelraVexUser.FullName).ToLower();
             cmdLogOff.Text = "log off " + Globals.UserFriendlyFullName.ToLower();
             this.chkRememberAction.Text = "automatically make this choice in " + (!Program.ClientMode ? "Windows" : "VelraVex");
         }

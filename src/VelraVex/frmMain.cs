@@ -33,7 +33,7 @@ namespace VelraVex {
         public bool SignedIn { get; private set; }
         public DateTime? TrialExpirationDate { get; private set; }
         public User WinUser { get; private set; }
-        public VelraVexUser FigUser { get; private set; }
+        public VelraVexUser VelraVexUser { get; private set; }
 
         #endregion
 
@@ -327,7 +327,7 @@ namespace VelraVex {
                     string response = PipeClient.MakeRequest(Globals.VelraVexPipeName, 0);
                     if (response.Contains("\\")) {
                         WinUser = new User(response.Substring(0, response.IndexOf("\\")), response.Substring(response.IndexOf("\\") + 1), (!string.IsNullOrEmpty(Properties.Settings.Default.WindowsPassword) ? Encryption.Decrypt(Properties.Settings.Default.WindowsPassword, Properties.Settings.Default.Guid.ToString()) : ""));
-                        FigUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
+                        VelraVexUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
                     } else {
                         throw new Exception(response);
                     }
@@ -379,7 +379,7 @@ namespace VelraVex {
 
                 //set the users
                 WinUser = new User(Environment.UserDomainName, Environment.UserName, (!string.IsNullOrEmpty(Properties.Settings.Default.WindowsPassword) ? Encryption.Decrypt(Properties.Settings.Default.WindowsPassword, Properties.Settings.Default.Guid.ToString()) : ""));
-                FigUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
+                VelraVexUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
 
                 //if the encrypted container exists, decrypt it back into place
                 if (File.Exists(Globals.VhdEncryptedPath)) {
@@ -430,12 +430,12 @@ namespace VelraVex {
                 worker.ReportProgress(80);
 
                 //start the VelraVex user
-                FigUser.Enable();
+                VelraVexUser.Enable();
                 //queue up user disable if fails
                 undoActions.Add(() => {
                     // Disable failures are swallowed so the remaining undo actions still run.
                     try {
-                        FigUser.Disable();
+                        VelraVexUser.Disable();
                     } catch {
                         //do nothing
                     }
@@ -551,12 +551,12 @@ namespace VelraVex {
         }
         private void commonFinalSetup() {
             //update the menu items
-            openVelraVexToolStripMenuItem.Text = "Open " + FigUser.FullName + " (" + FigUser.GetProfileDirectory().FullName + ")";
+            openVelraVexToolStripMenuItem.Text = "Open " + VelraVexUser.FullName + " (" + VelraVexUser.GetProfileDirectory().FullName + ")";
             openWindowsToolStripMenuItem.Text = "Open " + WinUser.FullName + " (" + WinUser.GetProfileDirectory().FullName + ")";
             // The switch target is the other account: the VelraVex user normally, and the Windows
             // user in client mode.
-            switchToolStripMenuItem.Text = "Switch to " + (!Program.ClientMode ? FigUser.FullName : WinUser.FullName);
-            logOffToolStripMenuItem.Text = "Log off " + FigUser.FullName;
+            switchToolStripMenuItem.Text = "Switch to " + (!Program.ClientMode ? VelraVexUser.FullName : WinUser.FullName);
+            logOffToolStripMenuItem.Text = "Log off " + VelraVexUser.FullName;
 
             //show the notify icon
             nfiMain.Visible = true;
@@ -668,7 +668,7 @@ namespace VelraVex {
             //switch
             try {
                 if (!Program.ClientMode) {
-                    FigUser.SwitchTo();
+                    VelraVexUser.SwitchTo();
                 } else {
                     WinUser.SwitchTo();
                 }
@@ -701,7 +701,7 @@ namespace VelraVex {
                     _rightBeforeExitAction = rightBeforeExitAction;
 
                     //check if the velravex user is logged in
-                    if (FigUser.CheckIfLoggedIn()) {
+                    if (VelraVexUser.CheckIfLoggedIn()) {
                         //prompt, if necessary
                         if (!skipPrompts) {
                             if (MessageBox.Show("You are still logged in to your VelraVex environment.  If you choose to continue we'll log off for you.  Would you like to continue?\n\nNOTE:  Any unsaved work will be lost.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) {
@@ -710,7 +710,7 @@ namespace VelraVex {
                         }
 
                         //log off the VelraVex user
-                        FigUser.LogOff();
+                        VelraVexUser.LogOff();
                     }
 
                     //hide icon in system tray
@@ -838,7 +838,7 @@ namespace VelraVex {
 
             //disable the VelraVex user
             try {
-                FigUser.Disable();
+                VelraVexUser.Disable();
             } catch (Exception ex) {
                 Common.ShowErrorMessage(ex);
                 e.Result = false;
@@ -962,7 +962,7 @@ namespace VelraVex {
         }
 
         private void openVelraVexToolStripMenuItem_Click(object sender, EventArgs e) {
-            System.Diagnostics.Process.Start("explorer.exe", FigUser.GetProfileDirectory().FullName);
+            System.Diagnostics.Process.Start("explorer.exe", VelraVexUser.GetProfileDirectory().FullName);
         }
 
         private void openWindowsToolStripMenuItem_Click(object sender, EventArgs e) {

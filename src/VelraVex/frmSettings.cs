@@ -34,9 +34,9 @@ namespace VelraVex
 
             // The desktop options are snapshotted here so Save toggles only what actually changed
             // and refreshes the desktop only when at least one did.
-            _wallpaperOriginalValue = Program.MainForm.FigUser.WallpaperEnabled();
-            _windowColorOriginalValue = Program.MainForm.FigUser.WindowColorEnabled();
-            _velraVexIconsOriginalValue = Program.MainForm.FigUser.VelraVexIconsEnabled();
+            _wallpaperOriginalValue = Program.MainForm.VelraVexUser.WallpaperEnabled();
+            _windowColorOriginalValue = Program.MainForm.VelraVexUser.WindowColorEnabled();
+            _velraVexIconsOriginalValue = Program.MainForm.VelraVexUser.VelraVexIconsEnabled();
 
             // The designer lays every panel out on a large canvas; shrinking to MinimumSize leaves
             // only the main area in view.
@@ -138,15 +138,15 @@ namespace VelraVex
                 Properties.Settings.Default.Hotkey = Encryption.Encrypt(hkpHotkey.Hotkey.ToString(), Properties.Settings.Default.Guid.ToString());
                 if (chkWallpaper.Checked != _wallpaperOriginalValue)
                 {
-                    Program.MainForm.FigUser.ToggleWallpaper(chkWallpaper.Checked);
+                    Program.MainForm.VelraVexUser.ToggleWallpaper(chkWallpaper.Checked);
                 }
                 if (chkWindowColor.Checked != _windowColorOriginalValue)
                 {
-                    Program.MainForm.FigUser.ToggleWindowColor(chkWindowColor.Checked);
+                    Program.MainForm.VelraVexUser.ToggleWindowColor(chkWindowColor.Checked);
                 }
                 if (chkVelraVexIcons.Checked != _velraVexIconsOriginalValue)
                 {
-                    Program.MainForm.FigUser.ToggleVelraVexIcons(chkVelraVexIcons.Checked);
+                    Program.MainForm.VelraVexUser.ToggleVelraVexIcons(chkVelraVexIcons.Checked);
                 }
                 Properties.Settings.Default.WhatWillHappenNextTour = chkTourWhatWillHappenNext.Checked;
                 Properties.Settings.Default.WhatYouCanDoNowTour = chkTourWhatYouCanDoNow.Checked;
@@ -159,7 +159,7 @@ namespace VelraVex
                 {
                     // The live account password is changed before the encrypted copy is stored. If
                     // ChangePassword throws, the saved copy is not updated.
-                    Program.MainForm.FigUser.ChangePassword(txtVelraVexPassword.Text, true);
+                    Program.MainForm.VelraVexUser.ChangePassword(txtVelraVexPassword.Text, true);
                     Properties.Settings.Default.VelraVexPassword = Encryption.Encrypt(txtVelraVexPassword.Text, Properties.Settings.Default.Guid.ToString());
                 }
                 if (txtWindowsPassword.Text != passwordFiller)
@@ -173,7 +173,7 @@ namespace VelraVex
                 // The desktop is refreshed once after all toggles instead of once per toggle.
                 if (chkWallpaper.Checked != _wallpaperOriginalValue || chkWindowColor.Checked != _windowColorOriginalValue || chkVelraVexIcons.Checked != _velraVexIconsOriginalValue)
                 {
-                    Program.MainForm.FigUser.RefreshDesktop();
+                    Program.MainForm.VelraVexUser.RefreshDesktop();
                 }
                 // Settings are persisted only here; the property assignments above are lost if the
                 // window closes first.
