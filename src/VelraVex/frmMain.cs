@@ -324,7 +324,7 @@ namespace VelraVex {
                     #region VelraVex client
 
                     //retrieve the Windows username from the VelraVex pipe
-                    string response = PipeClient.MakeRequest(Globals.VelraVexPipeName, 0);
+                    string response = PipeClient.MakeRequest(Globals.VelraVexPipeName, (int)Globals.VelraVexPipeCommands.GetWindowsUser);
                     if (response.Contains("\\")) {
                         WinUser = new User(response.Substring(0, response.IndexOf("\\")), response.Substring(response.IndexOf("\\") + 1), (!string.IsNullOrEmpty(Properties.Settings.Default.WindowsPassword) ? Encryption.Decrypt(Properties.Settings.Default.WindowsPassword, Properties.Settings.Default.Guid.ToString()) : ""));
                         VelraVexUser = new VelraVexUser(Properties.Settings.Default.Guid.TrimToUsername(), Encryption.Decrypt(Properties.Settings.Default.VelraVexPassword, Properties.Settings.Default.Guid.ToString()));
@@ -333,7 +333,7 @@ namespace VelraVex {
                     }
 
                     //grab trail expiration date, if applicable
-                    response = PipeClient.MakeRequest(Globals.VelraVexPipeName, 1);
+                    response = PipeClient.MakeRequest(Globals.VelraVexPipeName, (int)Globals.VelraVexPipeCommands.GetTrialExpirationDate);
                     // The pipe sends the literal text "null" when there is no trial date.
                     TrialExpirationDate = (response != "null"
                         ? Convert.ToDateTime(response)
@@ -789,7 +789,7 @@ namespace VelraVex {
                 // The credential provider is checked before anything is torn down. Each step below
                 // returns on its first failure, so every later step is left undone and the
                 // completed handler shows the warning.
-                string input = PipeClient.MakeRequest(Globals.CredentialProviderPipeName, 0 + ",");
+                string input = PipeClient.MakeRequest(Globals.CredentialProviderPipeName, (int)Globals.CredentialProviderPipeCommands.SetCredential + ",");
                 if (input != "ok") {
                     throw new Exception(input);
                 }
