@@ -17,10 +17,10 @@ namespace VelraVex
 
         public static Control FindControl(this Control control, string controlName)
         {
-            var labels = control.Controls.Find(controlName, true);
-            if (labels.Length == 0)
+            var matches = control.Controls.Find(controlName, true);
+            if (matches.Length == 0)
                 return null;
-            return labels[0];
+            return matches[0];
         }
 
         #endregion

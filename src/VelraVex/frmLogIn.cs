@@ -64,7 +64,7 @@ namespace VelraVex
                 // check temp password
                 if (!String.IsNullOrEmpty(this.txtPassword.Text)) // if password isn't empty, check temp password online
                 {
-                    using (var sl = new SimpleLoading(this.Handle, "Authenticating..."))
+                    using (var loading = new SimpleLoading(this.Handle, "Authenticating..."))
                     {
                         if (ApiConsumer.HasInternetConnection())
                         {
@@ -74,7 +74,7 @@ namespace VelraVex
                             {
                                 this.LoggedInWithTemporaryPassword = true;
 
-                                sl.Close();
+                                loading.Close();
                                 this.DialogResult = DialogResult.OK;
                                 this.Close();
                                 return;

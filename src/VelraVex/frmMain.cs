@@ -63,22 +63,22 @@ namespace VelraVex {
         /// </summary>
         private void minuteInMessageTimer_Tick(object sender, EventArgs e) {
             //get local copy of info
-            bool av = false;
-            string vn = Common.GetCurrentVersionOfVelraVex();
-            if (!string.IsNullOrEmpty(vn)) {
+            bool updateAvailable = false;
+            string newestVersion = Common.GetCurrentVersionOfVelraVex();
+            if (!string.IsNullOrEmpty(newestVersion)) {
                 // Versions are compared part by part, so 2.10 is newer than 2.6. An empty or null
                 // result from the version lookup shows no update notice.
-                if (new Version(Globals.VersionNumber) < new Version(vn)) {
-                    av = true;
+                if (new Version(Globals.VersionNumber) < new Version(newestVersion)) {
+                    updateAvailable = true;
                 }
             }
 
             //if necessary display message
-            if (av) {
+            if (updateAvailable) {
                 //new version is available, display message
                 int timeout = 30000;
                 string title = "VelraVex update available!";
-                string text = "There is an update for your copy of VelraVex!  The most current version of VelraVex is " + vn + ".  Your version is " + Globals.VersionNumber + ".\n\nClick this popup to download the update from our site.";
+                string text = "There is an update for your copy of VelraVex!  The most current version of VelraVex is " + newestVersion + ".  Your version is " + Globals.VersionNumber + ".\n\nClick this popup to download the update from our site.";
                 ShowBalloonTip(timeout, title, text, ToolTipIcon.Info, () => {
                     System.Diagnostics.Process.Start("explorer.exe", "http://vendor.example/account#download");
                 });
@@ -789,9 +789,9 @@ namespace VelraVex {
                 // The credential provider is checked before anything is torn down. Each step below
                 // returns on its first failure, so every later step is left undone and the
                 // completed handler shows the warning.
-                string input = PipeClient.MakeRequest(Globals.CredentialProviderPipeName, (int)Globals.CredentialProviderPipeCommands.SetCredential + ",");
-                if (input != "ok") {
-                    throw new Exception(input);
+                string response = PipeClient.MakeRequest(Globals.CredentialProviderPipeName, (int)Globals.CredentialProviderPipeCommands.SetCredential + ",");
+                if (response != "ok") {
+                    throw new Exception(response);
                 }
             } catch (Exception ex) {
                 Common.ShowErrorMessage(ex);

@@ -78,7 +78,7 @@ namespace VelraVex.Controls
             }
         }
 
-        private readonly Color buttonForeColorHightlight = Color.FromArgb(51, 51, 51);
+        private readonly Color buttonForeColorHighlight = Color.FromArgb(51, 51, 51);
         /// <summary>
         /// Idle colour of the record panel, matching its designer BackColor. Hover and focus use
         /// Color.Red instead.
@@ -198,7 +198,7 @@ namespace VelraVex.Controls
                 if(pnlRecord.BackColor == Color.Red)
                 {
                     pnlRecord.BackColor = Color.Gray;
-                    lblText.ForeColor = this.buttonForeColorHightlight;
+                    lblText.ForeColor = this.buttonForeColorHighlight;
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace VelraVex.Controls
             if(!Recording)
             {
                 pnlRecord.BackColor = Color.Red;
-                lblText.ForeColor = this.buttonForeColorHightlight;
+                lblText.ForeColor = this.buttonForeColorHighlight;
             }
         }
 
@@ -304,7 +304,7 @@ namespace VelraVex.Controls
                 if(!cmdRecord.Focused)
                 {
                     pnlRecord.BackColor = Color.Red;
-                    lblText.ForeColor = this.buttonForeColorHightlight;
+                    lblText.ForeColor = this.buttonForeColorHighlight;
 
                 }
             }
@@ -361,7 +361,7 @@ namespace VelraVex.Controls
             Recording = false;
             toolTip.SetToolTip(lblText, "start recording");
             pnlRecord.BackColor = Color.Red;
-            lblText.ForeColor = this.buttonForeColorHightlight;
+            lblText.ForeColor = this.buttonForeColorHighlight;
             cmdRecord.Focus();
         }
     }

@@ -7,7 +7,7 @@ using System.Drawing;
 namespace VelraVex.Controls
 {
     /// <summary>
-    /// /// A pill shaped button for UI use
+    /// A pill shaped button for UI use
     /// </summary>
     public partial class flButton : UserControl
     {
@@ -15,7 +15,7 @@ namespace VelraVex.Controls
         /// Text colour while the button is hovered or focused. The idle colour is the control's
         /// ForeColor.
         /// </summary>
-        private readonly Color buttonForeColorHightlight = Color.FromArgb(51, 51, 51);
+        private readonly Color buttonForeColorHighlight = Color.FromArgb(51, 51, 51);
 
         /// <summary>
         /// The text you see inside the button
@@ -122,7 +122,7 @@ namespace VelraVex.Controls
                 // While focused, the text is already highlighted, so hovering changes nothing.
                 if(!cmdMain.Focused)
                 {
-                    lblText.ForeColor = this.buttonForeColorHightlight;
+                    lblText.ForeColor = this.buttonForeColorHighlight;
                 }
             }
         }        
@@ -202,7 +202,7 @@ namespace VelraVex.Controls
         {
             if(cmdMain.Enabled)
             {
-                lblText.ForeColor = this.buttonForeColorHightlight;        
+                lblText.ForeColor = this.buttonForeColorHighlight;        
             }
         }
 

@@ -18,9 +18,9 @@ namespace VelraVex.Utilities
 
         string _name;
 
-        public static void WriteToLog(string myString)
+        public static void WriteToLog(string message)
         {
-            myString = AppDomain.CurrentDomain.FriendlyName + " (" + DateTime.Now + "):    " + myString;
+            message = AppDomain.CurrentDomain.FriendlyName + " (" + DateTime.Now + "):    " + message;
 
             // An empty file is created first so the reader below does not fail on a missing log.
             if (!File.Exists(logPath))
@@ -36,7 +36,7 @@ namespace VelraVex.Utilities
             string logFileContents = reader.ReadToEnd();
             reader.Close();
 
-            logFileContents += myString;
+            logFileContents += message;
 
             StreamWriter writer = new StreamWriter(logPath);
 
