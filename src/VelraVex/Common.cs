@@ -285,9 +285,7 @@ namespace VelraVex
 
                     foreach (ManagementBaseObject wmi in new ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard").Get())
                     {
-                        ManagementObject mo = (ManagementObject)wmi;
-
-                        object sn = mo.GetPropertyValue("SerialNumber");
+                        object sn = wmi.GetPropertyValue("SerialNumber");
                         // Blank serials and "0" are skipped so the key is not built on a
                         // placeholder.
                         if (sn != null && !String.IsNullOrWhiteSpace(sn.ToString()) && sn.ToString().Trim() != "0")
@@ -306,12 +304,10 @@ namespace VelraVex
 
                         foreach (ManagementBaseObject wmi in new ManagementObjectSearcher("SELECT * FROM  Win32_PhysicalMedia").Get())
                         {
-                            ManagementObject mo = (ManagementObject)wmi;
-
-                            object tag = mo.GetPropertyValue("Tag");
+                            object tag = wmi.GetPropertyValue("Tag");
                             if (tag != null && tag.ToString().ToLower() == (@"\\.\PHYSICALDRIVE" + driveNumber.ToString()).ToLower())
                             {
-                                object sn = mo.GetPropertyValue("SerialNumber");
+                                object sn = wmi.GetPropertyValue("SerialNumber");
                                 if (sn != null && !String.IsNullOrWhiteSpace(sn.ToString()))
                                 {
                                     serialNumber = sn.ToString();
@@ -369,7 +365,7 @@ namespace VelraVex
                 // returned. The buffer is freed on failure too.
                 try
                 {
-                    if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, (int)IntPtr.Zero))
+                    if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, IntPtr.Zero))
                     {
                         sdn = (STORAGE_DEVICE_NUMBER)Marshal.PtrToStructure(deviceNumberPtr, typeof(STORAGE_DEVICE_NUMBER));
                     }

@@ -74,15 +74,13 @@ namespace VelraVex
         public static string EncodeToBase64(string plainText)
         {
             var plainTextAsBytes = System.Text.Encoding.ASCII.GetBytes(plainText);
-            var encodedString = System.Convert.ToBase64String(plainTextAsBytes);
-            return encodedString;
+            return System.Convert.ToBase64String(plainTextAsBytes);
         }
 
         public static string DecodeFromBase64(string encodedString)
         {
             var encodedStringAsBytes = System.Convert.FromBase64String(encodedString);
-            var decodedString = System.Text.Encoding.ASCII.GetString(encodedStringAsBytes);
-            return decodedString;
+            return System.Text.Encoding.ASCII.GetString(encodedStringAsBytes);
         }
 
         #endregion
@@ -183,7 +181,7 @@ namespace VelraVex
                 {
                     bufferSize = bytesLeft;
                 }
-                action.Invoke(offset, bufferSize, (int)((double)offset / (double)totalLength * 100));
+                action.Invoke(offset, bufferSize, (int)((double)offset / totalLength * 100));
                 offset += bufferSize;
                 bytesLeft -= bufferSize;
             }

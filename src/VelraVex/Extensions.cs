@@ -109,7 +109,7 @@ namespace VelraVex
                     {
                         string targetFilePath = System.IO.Path.Combine(destinationDirectory.FullName, fileInfo.Name);
                         // Skip files that already exist unless overwriting
-                        if (System.IO.File.Exists(targetFilePath) && (!File.Exists(targetFilePath) || !overwrite))
+                        if (File.Exists(targetFilePath) && !overwrite)
                         {
                             continue;
                         }

@@ -38,11 +38,9 @@ namespace VelraVex
                     }
                     catch
                     {//create a new document
-                        XmlDeclaration xmldecl;
-                        xmldecl = _settingsXml.CreateXmlDeclaration("1.0", "utf-8", string.Empty);
+                        XmlDeclaration xmldecl = _settingsXml.CreateXmlDeclaration("1.0", "utf-8", string.Empty);
                         _settingsXml.AppendChild(xmldecl);
-                        XmlNode root = null;
-                        root = _settingsXml.CreateNode(XmlNodeType.Element, SettingsRoot, "");
+                        XmlNode root = _settingsXml.CreateNode(XmlNodeType.Element, SettingsRoot, "");
                         _settingsXml.AppendChild(root);
                     }
                 }

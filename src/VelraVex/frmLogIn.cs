@@ -68,8 +68,7 @@ namespace VelraVex
                     {
                         if (ApiConsumer.HasInternetConnection())
                         {
-                            var am = new ApiConsumer();
-                            var apiresult = am.Post("/utilities/temppasswordauth", new Pair<Triple<string, string, int>, string>(new Triple<string, string, int>(Encryption.Decrypt(Properties.Settings.Default.ActivationKey, Properties.Settings.Default.Guid.ToString()), Common.GetMachineKey(), (Properties.Settings.Default.IsTrial ? 0 : 1)), this.txtPassword.Text));
+                            var apiresult = new ApiConsumer().Post("/utilities/temppasswordauth", new Pair<Triple<string, string, int>, string>(new Triple<string, string, int>(Encryption.Decrypt(Properties.Settings.Default.ActivationKey, Properties.Settings.Default.Guid.ToString()), Common.GetMachineKey(), (Properties.Settings.Default.IsTrial ? 0 : 1)), this.txtPassword.Text));
                             if (apiresult.Code == 0)
                             {
                                 this.LoggedInWithTemporaryPassword = true;

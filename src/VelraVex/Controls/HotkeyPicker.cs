@@ -132,10 +132,10 @@ namespace VelraVex.Controls
                     string keyname;
                     // Keys values for D0-D9 and A-Z equal the character codes of '0'-'9' and
                     // 'A'-'Z', so the cast yields the character. Keys.K is 75, giving "K".
-                    if( ((int)e.KeyCode >= (int)Keys.D0 && (int)e.KeyCode <= (int)Keys.D9) || 
-                        ((int)e.KeyCode >= (int)Keys.A && (int)e.KeyCode <= (int)Keys.Z ))
+                    if( (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || 
+                        (e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z ))
                     {
-                        keyname = ((char)(int)e.KeyCode).ToString();
+                        keyname = ((char)e.KeyCode).ToString();
                         // Recording stops before anything else, so the key's own KeyUp, routed
                         // back here, is ignored.
                         StopRecording();

@@ -39,7 +39,7 @@ namespace VelraVex.Utilities
             {
                 byte[] bResponse = new byte[pipeBuffer];
                 int cbResponse = bResponse.Length;
-                int cbRead = serverPipe.Read(bResponse, 0, cbResponse);
+                serverPipe.Read(bResponse, 0, cbResponse);
                 returnValue += System.Text.Encoding.Unicode.GetString(bResponse).TrimEnd('\0');
             } while (!serverPipe.IsMessageComplete);
 
