@@ -143,7 +143,7 @@ namespace VelraVex {
             }
 
             //check if service is running
-            bool serviceRunning = false;
+            bool serviceNotRunning = false;
             // The service is installed or started only when the app runs as admin. Otherwise the
             // error message below is shown and the app exits.
             if (!_service.IsRunning) {
@@ -151,20 +151,20 @@ namespace VelraVex {
                 if (Common.IsApplicationRunningAsAdmin) {
                     if (!_service.IsInstalled) {
                         if (!_service.Install()) {
-                            serviceRunning = true;
+                            serviceNotRunning = true;
                         }
                     } else {
                         if (!_service.Start()) {
-                            serviceRunning = true;
+                            serviceNotRunning = true;
                         }
                     }
                 } else {
-                    serviceRunning = true;
+                    serviceNotRunning = true;
                 }
             }
 
             //if necessary display service not running message and close
-            if (serviceRunning) {
+            if (serviceNotRunning) {
                 Common.ShowErrorMessage("The VelraVex Service is not running.  It must be running for VelraVex to function properly.  A restart of your computer is recommended.");
                 Application.Exit();
                 return;
