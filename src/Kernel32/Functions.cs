@@ -47,6 +47,13 @@ namespace Kernel32
         #region Device I/O
 
         /// <summary>
+        /// lpOverlapped is an int because Common.GetPhysicalDriveNumber passes (int)IntPtr.Zero.
+        /// </summary>
+        [DllImport("kernel32.dll", SetLastError = true)]
+        public static extern bool DeviceIoControl(IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, IntPtr lpOutBuffer,
+                                                  uint nOutBufferSize, out int lpBytesReturned, int lpOverlapped);
+
+        /// <summary>
         /// lpOverlapped as a pointer-sized value: in a 64-bit process an int in its place leaves
         /// the upper half of the argument undefined.
         /// </summary>

@@ -285,7 +285,9 @@ namespace VelraVex
 
                     foreach (ManagementBaseObject wmi in new ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard").Get())
                     {
-                        object sn = wmi.GetPropertyValue("SerialNumber");
+                        ManagementObject mo = (ManagementObject)wmi;
+
+                        object sn = mo.GetPropertyValue("SerialNumber");
                         // Blank serials and "0" are skipped so the key is not built on a
                         // placeholder.
                         if (sn != null && !String.IsNullOrWhiteSpace(sn.ToString()) && sn.ToString().Trim() != "0")
@@ -304,10 +306,12 @@ namespace VelraVex
 
                         foreach (ManagementBaseObject wmi in new ManagementObjectSearcher("SELECT * FROM  Win32_PhysicalMedia").Get())
                         {
-                            object tag = wmi.GetPropertyValue("Tag");
+                            ManagementObject mo = (ManagementObject)wmi;
+
+                            object tag = mo.GetPropertyValue("Tag");
                             if (tag != null && tag.ToString().ToLower() == (@"\\.\PHYSICALDRIVE" + driveNumber.ToString()).ToLower())
                             {
-                                object sn = wmi.GetPropertyValue("SerialNumber");
+                                object sn = mo.GetPropertyValue("SerialNumber");
                                 if (sn != null && !String.IsNullOrWhiteSpace(sn.ToString()))
                                 {
                                     serialNumber = sn.ToString();
@@ -365,7 +369,7 @@ namespace VelraVex
                 // returned. The buffer is freed on failure too.
                 try
                 {
-                    if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, IntPtr.Zero))
+                    if (Kernel32.Functions.DeviceIoControl(device, IOCTL_STORAGE_GET_DEVICE_NUMBER, IntPtr.Zero, 0, deviceNumberPtr, (uint)deviceNumberSize, out dwOutBytes, (int)IntPtr.Zero))
                     {
                         sdn = (STORAGE_DEVICE_NUMBER)Marshal.PtrToStructure(deviceNumberPtr, typeof(STORAGE_DEVICE_NUMBER));
                     }

@@ -64,16 +64,17 @@ namespace VelraVex
                 // check temp password
                 if (!String.IsNullOrEmpty(this.txtPassword.Text)) // if password isn't empty, check temp password online
                 {
-                    using (var loading = new SimpleLoading(this.Handle, "Authenticating..."))
+                    using (var sl = new SimpleLoading(this.Handle, "Authenticating..."))
                     {
                         if (ApiConsumer.HasInternetConnection())
                         {
-                            var apiresult = new ApiConsumer().Post("/utilities/temppasswordauth", new Pair<Triple<string, string, int>, string>(new Triple<string, string, int>(Encryption.Decrypt(Properties.Settings.Default.ActivationKey, Properties.Settings.Default.Guid.ToString()), Common.GetMachineKey(), (Properties.Settings.Default.IsTrial ? 0 : 1)), this.txtPassword.Text));
+                            var am = new ApiConsumer();
+                            var apiresult = am.Post("/utilities/temppasswordauth", new Pair<Triple<string, string, int>, string>(new Triple<string, string, int>(Encryption.Decrypt(Properties.Settings.Default.ActivationKey, Properties.Settings.Default.Guid.ToString()), Common.GetMachineKey(), (Properties.Settings.Default.IsTrial ? 0 : 1)), this.txtPassword.Text));
                             if (apiresult.Code == 0)
                             {
                                 this.LoggedInWithTemporaryPassword = true;
 
-                                loading.Close();
+                                sl.Close();
                                 this.DialogResult = DialogResult.OK;
                                 this.Close();
                                 return;

@@ -333,7 +333,7 @@ namespace VelraVex {
                     }
 
                     //grab trail expiration date, if applicable
-                    response = PipeClient.MakeRequest(Globals.VelraVexPipeName, (int)Globals.VelraVexPipeCommands.GetTrialExpirationDate);
+                    response = PipeClient.MakeRequest(Globals.VelraVexPipeName, 1);
                     // The pipe sends the literal text "null" when there is no trial date.
                     TrialExpirationDate = (response != "null"
                         ? Convert.ToDateTime(response)
